@@ -74,7 +74,6 @@ public partial class Contactus : System.Web.UI.Page
             NetworkCredential userCredential = new NetworkCredential();
             userCredential.UserName = System.Configuration.ConfigurationManager.AppSettings["Email"];
             userCredential.Password = System.Configuration.ConfigurationManager.AppSettings["Password"];
-            objsmtp.UseDefaultCredentials = true;
             objsmtp.Credentials = (ICredentialsByHost)userCredential;
 
             // MailPort and IsSSLEnabled must be present and parseable; a missing or malformed
