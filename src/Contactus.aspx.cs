@@ -51,10 +51,11 @@ public partial class Contactus : System.Web.UI.Page
             objemail.To.Add("enquiries@sales.example");
             StreamReader sr;
             // The template must contain the literal $$NAME$$-style tokens; any token missing from
-            // the file is simply left out of the mail, and a missing file throws and is swallowed
+            // the file is simply left out of the mail, and a missing file throws and is reported
             // below.
             sr = File.OpenText(Server.MapPath("~/SendEnquiry.htm"));
             string templete = sr.ReadToEnd();
+            sr.Close();
             string MailBody = "";
             MailBody = templete;
             // Each visitor value is HTML-encoded because the body is sent as HTML; raw input could
@@ -99,6 +100,9 @@ public partial class Contactus : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            // The failure goes to the server's log, and the visitor is told; the input stays for another try.
+            Console.Error.WriteLine(ex);
+            Page.RegisterStartupScript("UserMsg", "<script>alert('Enquiry could not be sent, please try again...');</script>");
         }
     }
     /// <summary>
