@@ -68,14 +68,14 @@ public partial class Contactus : System.Web.UI.Page
             MailBody = MailBody.Replace("$$QTY$$", HttpUtility.HtmlEncode(txtqty.Text));
             MailBody = MailBody.Replace("$$QUERY$$", HttpUtility.HtmlEncode(txtquery.Text));
             objemail.Subject = "Enquery";
-            objemail.Body = MailBody.ToString();
+            objemail.Body = MailBody;
             objemail.IsBodyHtml = true;
             SmtpClient objsmtp = new SmtpClient();
             objsmtp.Host = System.Configuration.ConfigurationManager.AppSettings["MailServer"];
             NetworkCredential userCredential = new NetworkCredential();
             userCredential.UserName = System.Configuration.ConfigurationManager.AppSettings["Email"];
             userCredential.Password = System.Configuration.ConfigurationManager.AppSettings["Password"];
-            objsmtp.Credentials = (ICredentialsByHost)userCredential;
+            objsmtp.Credentials = userCredential;
 
             // MailPort and IsSSLEnabled must be present and parseable; a missing or malformed
             // value throws here and no mail is sent.
