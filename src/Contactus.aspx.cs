@@ -54,10 +54,8 @@ public partial class Contactus : System.Web.UI.Page
             // the file is simply left out of the mail, and a missing file throws and is reported
             // below.
             sr = File.OpenText(Server.MapPath("~/SendEnquiry.htm"));
-            string templete = sr.ReadToEnd();
+            string MailBody = sr.ReadToEnd();
             sr.Close();
-            string MailBody = "";
-            MailBody = templete;
             // Each visitor value is HTML-encoded because the body is sent as HTML; raw input could
             // otherwise inject markup into the sales inbox.
             MailBody = MailBody.Replace("$$NAME$$", HttpUtility.HtmlEncode(txtname.Text));
